@@ -24,8 +24,8 @@ namespace C_Windows_1 {
 
         private void configIP_Load(object sender, EventArgs e) {
             this.IPAddress.Text = "192.168.1.XXX";
-            this.IPGateway.Text = "255.255.255.0";
-            this.SubnetMask.Text = "192.168.1.1";
+            this.IPGateway.Text = "192.168.1.1";
+            this.SubnetMask.Text = "255.255.255.0";
         }
 
         private void Save_Click(object sender, EventArgs e) {
