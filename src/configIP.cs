@@ -37,8 +37,8 @@ namespace C_Windows_1 {
                 string iphex3 = ip[2];
                 string iphex4 = ip[3];
 
-                string iphex11 = Convert.ToInt32(iphex1).ToString("x2") + Convert.ToInt32(iphex2).ToString("x2");
-                string iphex22 = Convert.ToInt32(iphex3).ToString("x2") + Convert.ToInt32(iphex4).ToString("x2");
+                string iphex11 = Convert.ToByte(iphex1).ToString("x2") + Convert.ToByte(iphex2).ToString("x2");
+                string iphex22 = Convert.ToByte(iphex3).ToString("x2") + Convert.ToByte(iphex4).ToString("x2");
 
 
                 string IPGate = this.IPGateway.Text;//IP网关
@@ -48,8 +48,8 @@ namespace C_Windows_1 {
                 string ipg3 = ip1[2];
                 string ipg4 = ip1[3];
 
-                string ip1g1 = Convert.ToInt32(ipg1).ToString("x2") + Convert.ToInt32(ipg2).ToString("x2");
-                string ip1g2 = Convert.ToInt32(ipg3).ToString("x2") + Convert.ToInt32(ipg4).ToString("x2");
+                string ip1g1 = Convert.ToByte(ipg1).ToString("x2") + Convert.ToByte(ipg2).ToString("x2");
+                string ip1g2 = Convert.ToByte(ipg3).ToString("x2") + Convert.ToByte(ipg4).ToString("x2");
 
 
                 string SubMa = this.SubnetMask.Text;//子网掩码
@@ -60,8 +60,8 @@ namespace C_Windows_1 {
                 string isb3 = ip2[2];
                 string isb4 = ip2[3];
 
-                string ippsb1 = Convert.ToInt32(isb1).ToString("x2") + Convert.ToInt32(isb2).ToString("x2");
-                string ippsb2 = Convert.ToInt32(isb3).ToString("x2") + Convert.ToInt32(isb4).ToString("x2");
+                string ippsb1 = Convert.ToByte(isb1).ToString("x2") + Convert.ToByte(isb2).ToString("x2");
+                string ippsb2 = Convert.ToByte(isb3).ToString("x2") + Convert.ToByte(isb4).ToString("x2");
 
                 string add = "0435";
 
