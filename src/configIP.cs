@@ -31,48 +31,48 @@ namespace C_Windows_1 {
         private void Save_Click(object sender, EventArgs e) {
             try {
                 string IPadd = this.IPAddress.Text;
-                var ip = IPadd.Split('.');
-                string iphex1 = ip[0];
-                string iphex2 = ip[1];
-                string iphex3 = ip[2];
-                string iphex4 = ip[3];
+                var ipParts = IPadd.Split('.');
+                string ipPart1 = ipParts[0];
+                string ipPart2 = ipParts[1];
+                string ipPart3 = ipParts[2];
+                string ipPart4 = ipParts[3];
 
-                string iphex11 = Convert.ToByte(iphex1).ToString("x2") + Convert.ToByte(iphex2).ToString("x2");
-                string iphex22 = Convert.ToByte(iphex3).ToString("x2") + Convert.ToByte(iphex4).ToString("x2");
+                string ipHex1 = Convert.ToByte(ipPart1).ToString("x2") + Convert.ToByte(ipPart2).ToString("x2");
+                string ipHex2 = Convert.ToByte(ipPart3).ToString("x2") + Convert.ToByte(ipPart4).ToString("x2");
 
 
                 string IPGate = this.IPGateway.Text;//IP网关
-                var ip1 = IPGate.Split('.');
-                string ipg1 = ip1[0];
-                string ipg2 = ip1[1];
-                string ipg3 = ip1[2];
-                string ipg4 = ip1[3];
+                var gateParts = IPGate.Split('.');
+                string gatePart1 = gateParts[0];
+                string gatePart2 = gateParts[1];
+                string gatePart3 = gateParts[2];
+                string gatePart4 = gateParts[3];
 
-                string ip1g1 = Convert.ToByte(ipg1).ToString("x2") + Convert.ToByte(ipg2).ToString("x2");
-                string ip1g2 = Convert.ToByte(ipg3).ToString("x2") + Convert.ToByte(ipg4).ToString("x2");
+                string gateHex1 = Convert.ToByte(gatePart1).ToString("x2") + Convert.ToByte(gatePart2).ToString("x2");
+                string gateHex2 = Convert.ToByte(gatePart3).ToString("x2") + Convert.ToByte(gatePart4).ToString("x2");
 
 
                 string SubMa = this.SubnetMask.Text;//子网掩码
 
-                var ip2 = SubMa.Split('.');
-                string isb1 = ip2[0];
-                string isb2 = ip2[1];
-                string isb3 = ip2[2];
-                string isb4 = ip2[3];
+                var maskParts = SubMa.Split('.');
+                string maskPart1 = maskParts[0];
+                string maskPart2 = maskParts[1];
+                string maskPart3 = maskParts[2];
+                string maskPart4 = maskParts[3];
 
-                string ippsb1 = Convert.ToByte(isb1).ToString("x2") + Convert.ToByte(isb2).ToString("x2");
-                string ippsb2 = Convert.ToByte(isb3).ToString("x2") + Convert.ToByte(isb4).ToString("x2");
+                string maskHex1 = Convert.ToByte(maskPart1).ToString("x2") + Convert.ToByte(maskPart2).ToString("x2");
+                string maskHex2 = Convert.ToByte(maskPart3).ToString("x2") + Convert.ToByte(maskPart4).ToString("x2");
 
                 string add = "0435";
 
                 string close = "0000";
-                string set = "0110" + add + "00070e" + iphex11 + iphex22 + ip1g1 + ip1g2 + ippsb1 + ippsb2 + close;
+                string set = "0110" + add + "00070e" + ipHex1 + ipHex2 + gateHex1 + gateHex2 + maskHex1 + maskHex2 + close;
                 if (this.FixedIP.Checked) {
                     close = "0001";
-                    set = "0110" + add + "00070e" + iphex11 + iphex22 + ip1g1 + ip1g2 + ippsb1 + ippsb2 + close;
+                    set = "0110" + add + "00070e" + ipHex1 + ipHex2 + gateHex1 + gateHex2 + maskHex1 + maskHex2 + close;
                 } else {
                     close = "0000";
-                    set = "0110" + add + "00070e" + iphex11 + iphex22 + ip1g1 + ip1g2 + ippsb1 + ippsb2 + close;
+                    set = "0110" + add + "00070e" + ipHex1 + ipHex2 + gateHex1 + gateHex2 + maskHex1 + maskHex2 + close;
 
                 }
 
