@@ -70,10 +70,6 @@ namespace C_Windows_1 {
                 if (this.FixedIP.Checked) {
                     close = "0001";
                     set = "0110" + add + "00070e" + ipHex1 + ipHex2 + gateHex1 + gateHex2 + maskHex1 + maskHex2 + close;
-                } else {
-                    close = "0000";
-                    set = "0110" + add + "00070e" + ipHex1 + ipHex2 + gateHex1 + gateHex2 + maskHex1 + maskHex2 + close;
-
                 }
 
                 HslCommunication.OperateResult<byte[]> read = Form1.f1.modbusClient.ReadFromCoreServer(HslCommunication.BasicFramework.SoftBasic.HexStringToBytes(set));
