@@ -39,8 +39,6 @@ namespace C_Windows_1 {
             Assert.Equal("192.168.1.1", dialog.Controls["IPGateway"].Text);
             Assert.Equal("255.255.255.0", dialog.Controls["SubnetMask"].Text);
             dialog.Controls["IPAddress"].Text = "192.168.1.100";
-            dialog.Controls["IPGateway"].Text = "192.168.1.1";
-            dialog.Controls["SubnetMask"].Text = "255.255.255.0";
             ((CheckBox)dialog.Controls["FixedIP"]).Checked = fixedIP;
             ((Button)dialog.Controls["Save"]).PerformClick();
             var registers = instrument.Registers.Skip(0x0435).Take(7).Select(r => r.ToString("X4"));
